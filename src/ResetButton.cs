@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Events;
+using UnityEngine.SceneManagement;
+
+public class ResetButton : MonoBehaviour {
+
+    public ResetButton btnReset;
+
+    public void ChangeScene()
+    {
+        Button btn = btnReset.GetComponent<Button>();
+        // Clicks do nothing until ChangeScene has run, and each call adds another listener.
+        btn.onClick.AddListener(Restart);
+    }
+
+    void Update () {
+	
+	}
+
+    void Restart()
+    {
+        Debug.Log("Restarting");
+        // The scene name must match one in the build settings.
+        SceneManager.LoadScene("PacMan");
+    }
+}
