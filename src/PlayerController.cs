@@ -31,6 +31,7 @@ public class PlayerController : MonoBehaviour {
         Vector3 movement = new Vector3(moveHorizontal, 0.0f, moveVertical);
         pacman.AddForce(movement * speed);
 
+        if (Time.timeScale == 0) return;
         // Win needs exactly 26 coins; the score check runs before lives, so a win takes priority.
         if (score == 26)
         {
