@@ -63,8 +63,6 @@ public class PlayerController : MonoBehaviour {
         {
             lives--;
             livesDisplay.text = "Lives: " + lives;
-            // Moving only the transform keeps the ball's velocity, so it rolls on from the start
-            // point.
             Refresh();
         }
     }
@@ -113,5 +111,6 @@ public class PlayerController : MonoBehaviour {
     {
         // The start point is taken to be the world origin.
         pacman.transform.position = Vector3.zero;
+        pacman.velocity = Vector3.zero;
     }
 }

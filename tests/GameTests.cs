@@ -32,7 +32,7 @@ public class GameTests {
 
     [Fact]
     public void GhostCostsOneLifeAndStopsTheBallOnTheStart() {
-        Assert.EndsWith("0 0 Score: 0 Lives: 2", Play("sss.............").Trim());
+        Assert.EndsWith("0 0 Score: 0 Lives: 2", Play(GhostRun).Trim());
     }
 
     [Fact]
