@@ -20,6 +20,7 @@ public class PlayerController : MonoBehaviour {
         scoreDisplay.text = "Score: " + score.ToString();
         lives = 3;
         livesDisplay.text = "Lives: " + lives.ToString();
+        Time.timeScale = 1;
     }
 	
 	// Update is called once per frame
@@ -36,7 +37,7 @@ public class PlayerController : MonoBehaviour {
         if (score == 26)
         {
             // Zero time scale stops physics and Time.deltaTime, which freezes the ghosts and
-            // coins; reloading the scene does not reset it.
+            // coins until the reset button reloads the scene.
             Time.timeScale = 0;
             showRestart = true;
             win = true;

@@ -10,8 +10,11 @@ public class ResetButton : MonoBehaviour {
     public void ChangeScene()
     {
         Button btn = btnReset.GetComponent<Button>();
-        // Clicks do nothing until ChangeScene has run, and each call adds another listener.
         btn.onClick.AddListener(Restart);
+    }
+
+    void Start () {
+        ChangeScene();
     }
 
     void Update () {

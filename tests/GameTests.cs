@@ -6,10 +6,7 @@ public class GameTests {
     const string Win = "ddddd............................................................";
     const string GhostRun = "sss....................";
 
-    public GameTests() {
-        Time.timeScale = 1;
-        Game.Main([]);
-    }
+    public GameTests() { Game.Main([]); }
 
     static string Play(string keys) {
         var output = new StringWriter();
@@ -38,7 +35,6 @@ public class GameTests {
     [Fact]
     public void GameOverStopsTimeUntilOkClosesTheWindow() {
         Assert.Contains("Game Over\nYou won!", Play(Win));
-        Time.timeScale = 1;
         Game.Main([]);
         Assert.Contains("Game Over\nYou lost.", Play(GhostRun + GhostRun + GhostRun));
         Assert.EndsWith("0 0 Score: 0 Lives: 0", Play("ss").Trim());
@@ -56,5 +52,13 @@ public class GameTests {
     public void CoinsSpinByFrameTime() {
         Play(".");
         Assert.Equal(new Vector3(1.5f, 3, 4.5f), GameObject.Find("Coin").transform.eulerAngles);
+    }
+
+    [Fact]
+    public void ResetRestartsAPlayableGame() {
+        Play(Win);
+        var output = Play("rd.");
+        Assert.Single(output.Split('\n'), line => line == "Restarting");
+        Assert.EndsWith("0.1 0 Score: 0 Lives: 3", output.Trim());
     }
 }
